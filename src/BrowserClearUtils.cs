@@ -54,10 +54,10 @@ namespace BrowserClearer
             StreamWriter sw = null;
             try
             {
-                // CreateNew requires that the file not exist yet. If it does, or writing fails,
-                // the exception is caught and nothing is written. A relative name resolves against
-                // the current directory.
-                fs = new FileStream(filename, FileMode.CreateNew, FileAccess.Write);
+                // Append creates the file the first time and adds each later run's list after the
+                // earlier ones. If writing fails, the exception is caught and nothing is written. A
+                // relative name resolves against the current directory.
+                fs = new FileStream(filename, FileMode.Append, FileAccess.Write);
                 // Encoding.Default is the system ANSI code page.
                 sw = new StreamWriter(fs, System.Text.Encoding.Default);
                 foreach (string str in lstContent)

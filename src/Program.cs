@@ -67,14 +67,14 @@ namespace BrowserClearer
             {
                 // FindExecutable writes the executable path into this buffer, so it is sized for a
                 // full path.
-                StringBuilder stb = new StringBuilder(255);
+                StringBuilder stb = new StringBuilder(260);
                 string strTempHTMLFilePath = null;
                 long lRet = 0;
                 System.IO.StreamWriter tmpStrmWtr = null;
                 //创建临时档案
-                strTempHTMLFilePath = Application.StartupPath + @"\temp.html";
+                strTempHTMLFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "temp.html");
                 // FindExecutable looks up the association of a file that exists, so a throwaway
-                // .html file is written beside the executable first.
+                // .html file is written to the user's temp folder first.
                 tmpStrmWtr = System.IO.File.CreateText(strTempHTMLFilePath);
                 tmpStrmWtr.Write("<html></html>");
                 tmpStrmWtr.Close();

@@ -15,6 +15,7 @@
 #define SE_ERR_FNF 2
 #define SE_ERR_NOASSOC 31
 #define STARTED 42
+#define MAX_PATH 260
 
 extern char **environ;
 
@@ -95,7 +96,7 @@ intptr_t FindExecutableA(const char *lpFile, const char *lpDirectory, char *lpRe
     {
         return SE_ERR_FNF;
     }
-    if (browser == NULL || !find_on_path(browser, program, sizeof program) || strlen(program) >= 255)
+    if (browser == NULL || !find_on_path(browser, program, sizeof program) || strlen(program) >= MAX_PATH)
     {
         return SE_ERR_NOASSOC;
     }

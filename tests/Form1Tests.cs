@@ -128,6 +128,12 @@ namespace BrowserClearer
             Assert.Equal(message, Message);
             string[] log = File.ReadAllLines(Path.Combine(profile, "log.txt"));
             Assert.Equal(new[] { top, inner }, log);
+
+            // A later clear adds its files after the earlier ones.
+            string again = MakeFile(folder + @"\Cookies");
+            Find<Button>("btnClear").PerformClick();
+            Assert.False(File.Exists(again));
+            Assert.Equal(new[] { top, inner, again }, File.ReadAllLines(Path.Combine(profile, "log.txt")));
         }
 
         [Fact]
@@ -152,7 +158,7 @@ namespace BrowserClearer
             Assert.Equal("", Message);
 
             // A missing profile folder deletes nothing and still ends in the message, and an
-            // existing log.txt is left as it was.
+            // existing log.txt keeps what it had.
             File.WriteAllText(Path.Combine(profile, "log.txt"), "old log");
             Tick("ffcb0");
             Find<Button>("btnClear").PerformClick();
@@ -199,7 +205,7 @@ namespace BrowserClearer
             strip.Items[0].PerformClick();
 
             Assert.Equal("http://privacy-tools.example/internet-privacy-software-reviews/", WaitForText(record));
-            Assert.False(File.Exists(Path.Combine(Application.StartupPath, "temp.html")));
+            Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "temp.html")));
 
             Environment.SetEnvironmentVariable("BROWSER", null);
             Assert.False(BrowserExec.LaunchNewBrowser("http://privacy-tools.example/"));
