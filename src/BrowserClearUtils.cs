@@ -15,7 +15,7 @@ namespace BrowserClearer
         public enum ShowCommands
         {
             SW_HIDE   = 0,
-            SW_SHOWNOrmAL = 1,
+            SW_SHOWNORMAL = 1,
             SW_SHOWMINIMIZED = 2,
             SW_SHOWMAXIMIZED = 3,
             SW_SHOWNOACTIVATE = 4,
