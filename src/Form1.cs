@@ -13,7 +13,7 @@ namespace BrowserClearer
             BrowserClearUtils.OnProgress += new BrowserClearUtils.RunProgress(BrowserClearUtils_OnProgress);
             BrowserClearUtils.OnComplete += new BrowserClearUtils.RunProgress(BrowserClearUtils_OnComplete);
 
-            // This order must match nubarr in clearIE. Indexes 0 to 4 are the single categories, 5
+            // This order must match codes in clearIE. Indexes 0 to 4 are the single categories, 5
             // is Delete All and 6 is Delete All with add-ons.
             cbarr = new CheckBox[] { iecb8, iecb2, iecb1, iecb16, iecb32, iecb255, iecb4351 };
         }
@@ -60,9 +60,9 @@ namespace BrowserClearer
         }
         private void clearIE()
         {
-            int[] nubarr = { 8, 2, 1, 16, 32, 255, 4351 };
+            int[] codes = { 8, 2, 1, 16, 32, 255, 4351 };
 
-            int Item1 = 0;
+            int code = 0;
             // Scanning from index 6 downward lets a checked combined box win, so 4351 or 255 is
             // used alone and the loop stops. Otherwise the single codes add up, for example
             // Cookies + History + Passwords = 2 + 1 + 32 = 35.
@@ -72,25 +72,25 @@ namespace BrowserClearer
                 {
                     if (i == 6)
                     {
-                        Item1 = 4351;
+                        code = 4351;
                         break;
                     }
                     else if (i == 5)
                     {
-                        Item1 = 255;
+                        code = 255;
                         break;
                     }
                     else
                     {
-                        Item1 += nubarr[i];
+                        code += codes[i];
                     }
                 }
             }
             // Zero means no IE box is checked, so no command runs.
-            if (Item1 != 0)
+            if (code != 0)
             {
-                Console.WriteLine(Item1);
-                BrowserClearUtils.ClearIEByCode(Item1);
+                Console.WriteLine(code);
+                BrowserClearUtils.ClearIEByCode(code);
             }
         }
 
